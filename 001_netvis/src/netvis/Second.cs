@@ -1,0 +1,68 @@
+using ListWithChangedEvent;
+using System;
+using System.Collections.Generic;
+
+namespace netvis
+{
+    /// <summary>
+    /// Leaf node for a one-second interval; it keeps the packets in arrival order.
+    /// </summary>
+    class Second : Node
+    {
+        protected ListWithChangedEvent<Packet> packets;
+        public ListWithChangedEvent<Packet> packetsInInterval 
+        {
+            get
+            {
+                return packets;
+            }
+        }
+        public Second(Node rent, DateTime sec)
+        {
+            start = sec;
+            end = start.AddSeconds(1);
+            packets = new ListWithChangedEvent<Packet>();
+        }
+
+        public override void add(Packet child)
+        {
+            packets.Add(child);
+            if (child.pass)
+            {
+                numberPass++;
+            }
+            else
+            {
+                numberFail++;
+            }
+
+        }
+
+        
+
+        /// <summary>
+        /// Returns the stored list itself, so callers that change it change this node and fire its
+        /// Changed event.
+        /// </summary>
+        public override List<Packet> getAllPackets()
+        {
+            return packets;
+        }
+
+        /// <summary>
+        /// Returns the first packet's time for both latest and earliest; all packets here fall in
+        /// the same second, so both match to the second.
+        /// </summary>
+        public override DateTime findLatest()
+        {
+            return packets[0].time;
+        }
+        /// <summary>
+        /// A Second is created with a packet added at once, so packets[0] exists after creation.
+        /// </summary>
+        public override DateTime findEarliest()
+        {
+            return packets[0].time;
+        }
+    }
+}
