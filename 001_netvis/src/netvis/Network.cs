@@ -55,7 +55,7 @@ namespace netvis
         public void updateGraph(NetworkInterface selected)
         {
             PointPairList updatedData = new PointPairList();
-            TimeSpan tt = new Year(null,1);
+            Node tt = new Year(null,1);
                 if (GUinterface.comboBox2.SelectedIndex == 0)
                 {
                     tt = new Month(null, DateTime.Now);
