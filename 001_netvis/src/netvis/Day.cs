@@ -13,15 +13,15 @@ namespace netvis
 
         public override void add(Packet child)
         {
-            // Minutes and seconds are fixed at 1, so every packet in one hour maps to the key
-            // hh:01:01.
-            if (children.Keys.Contains(new DateTime(child.time.Year, child.time.Month, child.time.Day,child.time.Hour,1,1)))
-                children[new DateTime(child.time.Year, child.time.Month, child.time.Day, child.time.Hour,1,1)].add(child);
+            // Minutes and seconds are fixed at 0, so every packet in one hour maps to the key
+            // hh:00:00.
+            if (children.Keys.Contains(new DateTime(child.time.Year, child.time.Month, child.time.Day,child.time.Hour,0,0)))
+                children[new DateTime(child.time.Year, child.time.Month, child.time.Day, child.time.Hour,0,0)].add(child);
             else
             {
-                // The new Hour starts at hh:01:01 and ends one hour later.
-                Node toAdd = new Hour(this, new DateTime(child.time.Year, child.time.Month, child.time.Day, child.time.Hour,1,1));
-                children.Add(new DateTime(child.time.Year, child.time.Month, child.time.Day, child.time.Hour,1,1), toAdd);
+                // The new Hour starts at hh:00:00 and ends one hour later.
+                Node toAdd = new Hour(this, new DateTime(child.time.Year, child.time.Month, child.time.Day, child.time.Hour,0,0));
+                children.Add(new DateTime(child.time.Year, child.time.Month, child.time.Day, child.time.Hour,0,0), toAdd);
                 toAdd.add(child);
             }
                         if (child.pass)

@@ -13,16 +13,16 @@ namespace netvis
 
         public override void add(Packet child)
         {
-            // The key is a day number of Day/7 + 1, so days 1 to 6 share key day 1, days 7 to 13
-            // key day 2, and day 28 gives day 5.
-            if (children.Keys.Contains(new DateTime(child.time.Year, child.time.Month, child.time.Day / 7 + 1)))
-                children[new DateTime(child.time.Year, child.time.Month, child.time.Day / 7 + 1)].add(child);
+            // The key is the first day of the packet's week of the month: days 1 to 7 share key
+            // day 1, days 8 to 14 key day 8, and days 29 to 31 key day 29.
+            if (children.Keys.Contains(new DateTime(child.time.Year, child.time.Month, (child.time.Day - 1) / 7 * 7 + 1)))
+                children[new DateTime(child.time.Year, child.time.Month, (child.time.Day - 1) / 7 * 7 + 1)].add(child);
             else
             {
-                // The Week starts on that key date and lasts 7 days, so its span differs from the
-                // days grouped under it.
-                Node toAdd = new Week(this, new DateTime(child.time.Year, child.time.Month, child.time.Day / 7 + 1));
-                children.Add(new DateTime(child.time.Year, child.time.Month, child.time.Day / 7 + 1), toAdd);
+                // The Week starts on that key date and lasts 7 days, so its span holds the days
+                // grouped under it.
+                Node toAdd = new Week(this, new DateTime(child.time.Year, child.time.Month, (child.time.Day - 1) / 7 * 7 + 1));
+                children.Add(new DateTime(child.time.Year, child.time.Month, (child.time.Day - 1) / 7 * 7 + 1), toAdd);
                 toAdd.add(child);
             }
 

@@ -50,12 +50,11 @@ namespace netvis
         }
 
         /// <summary>
-        /// Returns the first packet's time for both latest and earliest; all packets here fall in
-        /// the same second, so both match to the second.
+        /// Returns the last packet's time; packets are kept in arrival order.
         /// </summary>
         public override DateTime findLatest()
         {
-            return packets[0].time;
+            return packets[packets.Count - 1].time;
         }
         /// <summary>
         /// A Second is created with a packet added at once, so packets[0] exists after creation.
