@@ -110,12 +110,12 @@ namespace Tests
 
                 gui.comboBox2.SelectedIndex = 2;
                 network.updateGraph(iface);
-                Assert.Equal(new[] { (new DateTime(2025, 3, 4) - epoch).TotalDays, (new DateTime(2025, 3, 5) - epoch).TotalDays }, points(curves[iface.interfaceName]).Select(p => p.X));
-                Assert.Equal(new[] { 1.0, 2.0 }, points(curves[iface.interfaceName]).Select(p => p.Y));
+                Assert.Equal(new[] { (new DateTime(2025, 3, 4) - epoch).TotalDays, (new DateTime(2025, 3, 5) - epoch).TotalDays }, ((PointPairList)curves[iface.interfaceName].Points).Select(p => p.X));
+                Assert.Equal(new[] { 1.0, 2.0 }, ((PointPairList)curves[iface.interfaceName].Points).Select(p => p.Y));
 
                 gui.comboBox2.SelectedIndex = -1;
                 network.updateGraph(iface);
-                Assert.Equal(new[] { (new DateTime(2025, 1, 1) - epoch).TotalDays }, points(curves[iface.interfaceName]).Select(p => p.X));
+                Assert.Equal(new[] { (new DateTime(2025, 1, 1) - epoch).TotalDays }, ((PointPairList)curves[iface.interfaceName].Points).Select(p => p.X));
             }
         }
 
@@ -140,12 +140,6 @@ namespace Tests
                 Assert.Equal(start.AddSeconds(-5.5), network.getStartTime());
                 Assert.Equal(start.AddSeconds(10004), network.getEndTime());
             }
-        }
-
-        static IEnumerable<PointPair> points(CurveItem curve)
-        {
-            for (int i = 0; i < curve.Points.Count; i++)
-                yield return curve.Points[i];
         }
     }
 }

@@ -38,12 +38,14 @@ namespace netvis
                 if (line < logs[file].Count)
                 {
                     Packet p = logs[file][line++];
-                    if (!years[file].ContainsKey(p.time.Year))
+                    Node root;
+                    if (!years[file].TryGetValue(p.time.Year, out root))
                     {
-                        years[file].Add(p.time.Year, new Year(null, p.time.Year));
-                        interfaces[file].addRoot(years[file][p.time.Year]);
+                        root = new Year(null, p.time.Year);
+                        years[file].Add(p.time.Year, root);
+                        interfaces[file].addRoot(root);
                     }
-                    years[file][p.time.Year].add(p);
+                    root.add(p);
                     number--;
                 }
                 else
