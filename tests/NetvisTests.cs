@@ -50,6 +50,20 @@ namespace Tests
                 GraphPane pane = controls.OfType<ZedGraphControl>().Single().GraphPane;
                 Assert.Equal(AxisType.Linear, pane.XAxis.Type);
                 Assert.Equal("Days since 1 January 1900", pane.XAxis.Title.Text);
+
+                // Open, then Cancel in the folder dialog, leaves the window as it was.
+                System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 200 };
+                cancel.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                        if (f != gui)
+                            f.Close();
+                };
+                cancel.Start();
+                controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Open").PerformClick();
+                cancel.Stop();
+                Assert.False(controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Read more").Enabled);
+                Assert.Equal("", controls.OfType<System.Windows.Forms.Label>().Single().Text);
             }
         }
 

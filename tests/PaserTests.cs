@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using pase;
 using Xunit;
 
@@ -31,7 +33,18 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(folder, "sub"));
             File.WriteAllText(Path.Combine(folder, "sub", "log.sub"), "1,ICMP,84,10.0.0.1,1000,10.0.0.2,2000,UDP\n");
 
-            Dictionary<string, List<packet>> logs = paser1.process(folder);
+            // A culture with a decimal comma reads the fractional time the same way.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Dictionary<string, List<packet>> logs;
+            try
+            {
+                logs = paser1.process(folder);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             Assert.Equal(new[] { "log.empty", "log.eth1", "log.pass.eth0" }, sortedNames(logs.Keys));
             List<packet> pass = logs[Path.Combine(folder, "log.pass.eth0")];

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 
 namespace pase
 {
@@ -26,7 +27,8 @@ namespace pase
 
             foreach (FileInfo file in logsList)
             {
-                StreamReader sr=new StreamReader (file.FullName);
+                using (StreamReader sr=new StreamReader (file.FullName))
+                {
                 List<packet> s = new List<packet>();//hold one log file 's packet
                 string st;
                 while ((st = sr.ReadLine())!= null)//read every packet
@@ -47,7 +49,7 @@ namespace pase
 
                     // Field 0 is Unix seconds and may be fractional, so "1.5" gives 1970-01-01
                     // 00:00:01.5.
-                    p.time =time.AddSeconds(Double.Parse( para[0]));
+                    p.time =time.AddSeconds(Double.Parse( para[0], CultureInfo.InvariantCulture));
                     p.protocol = para[1];
                     p.size =int.Parse( para[2]);
                     p.srcIP = para[3];
@@ -59,6 +61,7 @@ namespace pase
                 }
                 sr.Close();
                 dp.Add(file.FullName, s);
+                }
             }
 
             return dp;

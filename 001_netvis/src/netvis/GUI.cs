@@ -22,6 +22,11 @@ namespace netvis
             zedGraphControl1.Invalidate();
         }
 
+        public void clearGraph()
+        {
+            zedGraphControl1.GraphPane.CurveList.Clear();
+        }
+
         public void updateCurveItem(string name, PointPairList points)
         {
             zedGraphControl1.GraphPane.CurveList[name].Points = points;
@@ -31,8 +36,8 @@ namespace netvis
 
         private void button1_Click(object sender, EventArgs e)
         {
-            zedGraphControl1.GraphPane.CurveList.Clear();
-            network.open();
+            if (!network.open())
+                return;
             comboBox1.Items.Clear();
             comboBox1.Items.AddRange(network.getAllInterfaces().ToArray());
             button2.Enabled = true;

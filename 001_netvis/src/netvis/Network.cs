@@ -12,8 +12,7 @@ namespace netvis
         protected Parser parser;
         protected DateTime epoch = new DateTime(1900,1,1);
         /// <summary>
-        /// One color per interface plus one for the "Max" line, so at most eight interfaces can be
-        /// drawn before the index runs past the array.
+        /// One color per interface plus one for the "Max" line. Past nine lines the colors repeat.
         /// </summary>
         protected Color[] colors = new Color[]{Color.Red, Color.Blue, Color.Green, Color.Violet, Color.Purple, Color.Pink, Color.Black, Color.DarkSeaGreen,Color.SlateGray};
         public Network(GUI gui)
@@ -23,29 +22,31 @@ namespace netvis
         }
         /// <summary>
         /// Asks for a folder, reads the first 10000 records from it, then adds one empty curve per
-        /// interface and a final "Max" curve. The curves are filled later by updateGraph.
+        /// interface and a final "Max" curve. The curves are filled later by updateGraph. Returns
+        /// false, and changes nothing, when the dialog is cancelled.
         /// </summary>
-        public void open()
+        public bool open()
         {
             FolderBrowserDialog openFileDialog1 = new FolderBrowserDialog();
             openFileDialog1.RootFolder = System.Environment.SpecialFolder.MyComputer;
 
-            openFileDialog1.ShowDialog();
-            // SelectedPath is used even when the dialog is cancelled.
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                return false;
             parser = new CSVParser(openFileDialog1.SelectedPath);
             parser.getNext(10000);
+            GUinterface.clearGraph();
             int count = 0;
             PointPairList pointList1 = new PointPairList();
             foreach (NetworkInterface iface in parser.getInterfaces())
             {
                 // A new list per curve, so each curve owns its own points.
                 pointList1 = new PointPairList();
-                GUinterface.addLineToGraph(pointList1, colors[count], iface.interfaceName);
+                GUinterface.addLineToGraph(pointList1, colors[count % colors.Length], iface.interfaceName);
                 count++;
             }
             pointList1 = new PointPairList();
-            GUinterface.addLineToGraph(pointList1, colors[count], "Max");
-
+            GUinterface.addLineToGraph(pointList1, colors[count % colors.Length], "Max");
+            return true;
         }
        
         /// <summary>
