@@ -55,7 +55,7 @@ namespace Tests
             if (!starts.ContainsKey(node.GetType()))
                 starts.Add(node.GetType(), new List<DateTime>());
             starts[node.GetType()].Add(node.startTime);
-            foreach (Node child in node.subtress.Values)
+            foreach (Node child in node.subtrees.Values)
                 walk(child, starts);
         }
     }

@@ -59,8 +59,8 @@ namespace netvis
             else
             {
                 // Keys are sorted, so points come out in time order within each root.
-                foreach (DateTime tim in root.subtress.Keys)
-                    points = getRec(points, root.subtress[tim], target);
+                foreach (DateTime tim in root.subtrees.Keys)
+                    points = getRec(points, root.subtrees[tim], target);
                 return points;
             }
         }

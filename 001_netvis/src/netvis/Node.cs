@@ -10,7 +10,7 @@ namespace netvis
     abstract class Node
     {
         protected SortedList<DateTime, Node> children = new SortedList<DateTime, Node>();
-        public SortedList<DateTime, Node> subtress 
+        public SortedList<DateTime, Node> subtrees 
         {
             get
             {

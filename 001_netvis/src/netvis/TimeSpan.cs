@@ -50,7 +50,7 @@ namespace netvis
         public abstract void add(Packet child);
         public abstract DateTime findEarliest();
         public abstract DateTime findLatest();
-        public abstract SortedList<DateTime, TimeSpan> getSubtress();
+        public abstract SortedList<DateTime, TimeSpan> getSubtrees();
         public abstract List<Packet> getAllPackets();
     }
 
@@ -63,7 +63,7 @@ namespace netvis
         /// </summary>
         protected SortedList<DateTime, TimeSpan> children = new SortedList<DateTime,TimeSpan>();
 
-        public SortedList<DateTime, TimeSpan> subtress { get { return this.children; } }
+        public SortedList<DateTime, TimeSpan> subtrees { get { return this.children; } }
 
         public override List<Packet> getAllPackets()
         {
@@ -86,9 +86,9 @@ namespace netvis
             // An empty node yields MaxValue, so taking a minimum over several nodes ignores it.
             return DateTime.MaxValue;
         }
-        public override SortedList<DateTime, TimeSpan> getSubtress()
+        public override SortedList<DateTime, TimeSpan> getSubtrees()
         {
-            return this.subtress;
+            return this.subtrees;
         }
         public override DateTime findLatest()
         {
