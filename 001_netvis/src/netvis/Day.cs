@@ -5,7 +5,7 @@ namespace netvis
 {
     class Day : Node
     {
-        public Day(Node rent, DateTime day)
+        public Day(Node parent, DateTime day)
         {
             start = day;
             end = start.AddDays(1);

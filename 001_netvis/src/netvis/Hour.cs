@@ -5,7 +5,7 @@ namespace netvis
 {
     class Hour : Node
     {
-        public Hour(Node rent, DateTime hour)
+        public Hour(Node parent, DateTime hour)
         {
             start = hour;
             end = start.AddHours(1);

@@ -5,7 +5,7 @@ namespace netvis
 {
     class MinDecade : Node
     {
-        public MinDecade(Node rent, DateTime start)
+        public MinDecade(Node parent, DateTime start)
         {
             this.start = start;
             end = start.AddMinutes(10);

@@ -5,7 +5,7 @@ namespace netvis
 {
     class Minute : Node
     {
-        public Minute(Node rent, DateTime min)
+        public Minute(Node parent, DateTime min)
         {
             start = min;
             end = start.AddMinutes(1);

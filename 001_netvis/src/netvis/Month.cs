@@ -5,7 +5,7 @@ namespace netvis
 {
     class Month : Node
     {
-        public Month(Node rent, DateTime start)
+        public Month(Node parent, DateTime start)
         {
             this.start = start;
             end = start.AddMonths(1);

@@ -5,7 +5,7 @@ namespace netvis
 {
     class SecDecade : Node
     {
-        public SecDecade(Node rent, DateTime sec)
+        public SecDecade(Node parent, DateTime sec)
         {
             start = sec;
             end = start.AddSeconds(10);

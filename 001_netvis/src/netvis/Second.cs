@@ -17,7 +17,7 @@ namespace netvis
                 return packets;
             }
         }
-        public Second(Node rent, DateTime sec)
+        public Second(Node parent, DateTime sec)
         {
             start = sec;
             end = start.AddSeconds(1);

@@ -5,7 +5,7 @@ namespace netvis
 {
     class Week : Node
     {
-        public Week(Node rent, DateTime start)
+        public Week(Node parent, DateTime start)
         {
             this.start = start;
             end = start.AddDays(7);

@@ -6,7 +6,7 @@ namespace netvis
     class Year : Node
     {
 
-        public Year(Node rent, int year)
+        public Year(Node parent, int year)
         {
             // Year takes only the year number, so start is 1 January and end one year later.
             start = new DateTime(year, 1, 1) ;
