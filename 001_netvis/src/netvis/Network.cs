@@ -27,12 +27,12 @@ namespace netvis
         /// </summary>
         public bool open()
         {
-            FolderBrowserDialog openFileDialog1 = new FolderBrowserDialog();
-            openFileDialog1.RootFolder = System.Environment.SpecialFolder.MyComputer;
+            FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
+            folderBrowserDialog1.RootFolder = System.Environment.SpecialFolder.MyComputer;
 
-            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
                 return false;
-            parser = new CSVParser(openFileDialog1.SelectedPath);
+            parser = new CSVParser(folderBrowserDialog1.SelectedPath);
             parser.getNext(10000);
             GUinterface.clearGraph();
             int count = 0;
@@ -56,42 +56,42 @@ namespace netvis
         public void updateGraph(NetworkInterface selected)
         {
             PointPairList updatedData = new PointPairList();
-            Node tt = new Year(null,1);
+            Node target = new Year(null,1);
                 if (GUinterface.comboBox2.SelectedIndex == 0)
                 {
-                    tt = new Month(null, DateTime.Now);
+                    target = new Month(null, DateTime.Now);
                 }
                 else if (GUinterface.comboBox2.SelectedIndex == 1)
                 {
-                    tt = new Week(null, DateTime.Now);
+                    target = new Week(null, DateTime.Now);
                 }
                 else if (GUinterface.comboBox2.SelectedIndex == 2)
                 {
-                    tt = new Day(null, DateTime.Now);
+                    target = new Day(null, DateTime.Now);
                 }
                 else if (GUinterface.comboBox2.SelectedIndex == 3)
                 {
-                    tt = new Hour(null, DateTime.Now);
+                    target = new Hour(null, DateTime.Now);
                 }
                 else if (GUinterface.comboBox2.SelectedIndex == 4)
                 {
-                    tt = new MinDecade(null, DateTime.Now);
+                    target = new MinDecade(null, DateTime.Now);
                 }
                 else if (GUinterface.comboBox2.SelectedIndex == 5)
                 {
-                    tt = new Minute(null, DateTime.Now);
+                    target = new Minute(null, DateTime.Now);
                 }
                 else if (GUinterface.comboBox2.SelectedIndex == 6)
                 {
-                    tt = new SecDecade(null, DateTime.Now);
+                    target = new SecDecade(null, DateTime.Now);
                 }
                 else if (GUinterface.comboBox2.SelectedIndex == 7)
                 {
-                    tt = new Second(null, DateTime.Now);
+                    target = new Second(null, DateTime.Now);
                 }
                 // Points come back in bucket order, not time order, so they are sorted by x before
                 // the curve is replaced.
-                updatedData = selected.getTimeDevs(tt);
+                updatedData = selected.getTimeDevs(target);
                 updatedData.Sort();
                 GUinterface.updateCurveItem(selected.interfaceName, updatedData);
 
