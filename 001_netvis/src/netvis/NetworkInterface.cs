@@ -92,9 +92,9 @@ namespace netvis
             DateTime toReturn = DateTime.MaxValue;
             foreach (Node root in roots)
             {
-                DateTime es = root.findEarliest();
-                if (es < toReturn)
-                    toReturn = es;
+                DateTime earliest = root.findEarliest();
+                if (earliest < toReturn)
+                    toReturn = earliest;
             }
             return toReturn;
         }
@@ -107,9 +107,9 @@ namespace netvis
             DateTime toReturn = DateTime.MinValue;
             foreach (Node root in roots)
             {
-                DateTime es = root.findLatest();
-                if (es > toReturn)
-                    toReturn = es;
+                DateTime latest = root.findLatest();
+                if (latest > toReturn)
+                    toReturn = latest;
             }
             return toReturn;
         }
