@@ -15,17 +15,11 @@ namespace pase
        static public Dictionary<string,List<packet>> process(string path)
         {
             //get all log file name
-            List<FileInfo> logsList = new List<FileInfo>();
             Dictionary<string, List<packet>> dp = new Dictionary<string, List<packet>>();//key is name of file,packet list
             DirectoryInfo d = new DirectoryInfo (path);
             // Only names starting with "log." in this folder are read, not subfolders.
             FileInfo[] Files = d.GetFiles("log.*"); //Getting log files
             foreach (FileInfo file in Files)
-            {
-                logsList.Add(file);
-            }
-
-            foreach (FileInfo file in logsList)
             {
                 using (StreamReader sr=new StreamReader (file.FullName))
                 {
